@@ -36,20 +36,17 @@ public partial class Floater: MonoBehaviour {
 				submergedCount++;
 				uwVolume += v;
 				totalArea += a;
-				centerOfBuoyancy += c;
+				centerOfBuoyancy += c * v;
 			}
 		}
 		if( submergedCount > 0 ) {
-			// The buoyancy point is the plain average of the submerged spheres' centers, not
-			// weighted by their volume.
-			centerOfBuoyancy /= (float)submergedCount;
+			centerOfBuoyancy /= uwVolume;
 			submerged = true;
 		}
 		else 
 			submerged = false;
 		float density = 998.2f; // density of water in kg/m^3
-		// The force is scaled by deltaTime, so it depends on the fixed timestep.
-		Vector3 F = buoyancyScale * density * uwVolume * -Physics.gravity * Time.deltaTime;
+		Vector3 F = buoyancyScale * density * uwVolume * -Physics.gravity;
 		rigidbody.AddForceAtPosition( F, centerOfBuoyancy );
 		float c2 = 0.5f * density * totalArea * dragCoefficient * Time.deltaTime;
 		float velocity;
