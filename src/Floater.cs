@@ -48,7 +48,7 @@ public partial class Floater: MonoBehaviour {
 		float density = 998.2f; // density of water in kg/m^3
 		Vector3 F = buoyancyScale * density * uwVolume * -Physics.gravity;
 		rigidbody.AddForceAtPosition( F, centerOfBuoyancy );
-		float c2 = 0.5f * density * totalArea * dragCoefficient * Time.deltaTime;
+		float c2 = 0.5f * density * totalArea * dragCoefficient;
 		float velocity;
 		velocity = rigidbody.velocity.magnitude;
 		F = -rigidbody.velocity;

@@ -21,9 +21,6 @@ namespace UnityEngine {
 	public static class Physics {
 		public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
 	}
-	public static class Time {
-		public static float deltaTime = 0.02f;
-	}
 	public class Transform {
 		public Vector3 position, lossyScale;
 	}

@@ -27,7 +27,7 @@ public class FloaterTests {
 	[Fact]
 	public void DragsAgainstMotionAndSpin() {
 		var body = Step(new Vector3(3f, 0f, 0f), -2f).rigidbody;
-		Assert.Equal(-9f * 0.5f * 998.2f * Mathf.PI * 0.1f * 0.02f, body.force.x, 0.01f);
+		Assert.Equal(-9f * 0.5f * 998.2f * Mathf.PI * 0.1f, body.force.x, 0.01f);
 		Assert.Equal(4f * body.force.x, body.torque.x, 0.01f);
 	}
 
